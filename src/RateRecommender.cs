@@ -6,8 +6,6 @@ public class RateRecommender : MonoBehaviour
 	
 	void Start()
 	{
-		PlayerPrefs.SetInt("ShowRateDialog", 1);
-		
 		anim = GetComponent<Animation>();
 		
 		if(PlayerPrefs.GetInt("ShowRateDialog", 1) == 1)

@@ -1,0 +1,4 @@
+namespace Messaging {
+	public class HavEvent {
+	}
+}
